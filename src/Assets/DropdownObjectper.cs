@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class DropdownObjectper : MonoBehaviour
+{
+    public List<string> peros;
+
+    void Start()
+    {
+        System.IO.StreamReader file = new System.IO.StreamReader(@"perObjects.txt");
+        while (!file.EndOfStream)
+        {
+            string line1 = file.ReadLine();
+            string line = file.ReadLine();
+
+            GetComponentInChildren<Dropdown>().options.Add(new Dropdown.OptionData() { text = line });
+            peros.Add(line);
+            string line2 = file.ReadLine();
+        }
+
+        file.Close();
+
+    }
+
+    void Update()
+    {
+        
+    }
+}

@@ -1,0 +1,55 @@
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class DropdownperMove : MonoBehaviour
+{
+    public Dictionary<string, Move> keys = new Dictionary<string, Move>();
+
+    void Start()
+    {
+        System.IO.StreamReader file = new System.IO.StreamReader(@"perMoves.txt");
+        while (!file.EndOfStream)
+        {
+            string line1 = file.ReadLine();
+            bool canusespawnobject = false;
+            bool canusespawnunit = false;
+            bool canusedodgeforce = false;
+            string line = file.ReadLine();
+            Debug.Log(line);
+            GetComponentInChildren<Dropdown>().options.Add(new Dropdown.OptionData() { text = line });
+            string variableless = file.ReadLine();
+            string variable = file.ReadLine();
+            if (variable == "CanUsePerDodgeForce:true" || variable == "CanUsePerObjectSpawn:true" || variable == "CanUsePerUnitSpawn:true")
+            {
+                variable = file.ReadLine();
+                canusespawnobject = true;
+            }
+            if (variable == "CanUsePerDodgeForce:true" || variable == "CanUsePerObjectSpawn:true" || variable == "CanUsePerUnitSpawn:true")
+            {
+                variable = file.ReadLine();
+                canusespawnunit = true;
+            }
+            if (variable == "CanUsePerDodgeForce:true" || variable == "CanUsePerObjectSpawn:true" || variable == "CanUsePerUnitSpawn:true")
+            {
+                variable = file.ReadLine();
+                canusedodgeforce = true;
+            }
+
+            keys.Add(line, new Move()
+            {
+                movename = line,
+                canuseperobject = canusespawnobject,
+                canuseperunit = canusespawnunit,
+                canuseperdodgeforce = canusedodgeforce
+            });
+        }
+
+        file.Close();
+    }
+
+    void Update()
+    {
+        
+    }
+}

@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Search : MonoBehaviour
+{
+    public DropdownperMove dropdownper;
+    public void OnVc(string value)
+    {
+        string value1 = value;
+
+        List<string> sortedMove = new List<string>();
+
+        foreach (string move in dropdownper.keys.Keys)
+        {
+            if (move.ToUpper().Contains(value1.ToUpper()))
+            {
+                sortedMove.Add(move);
+            }
+        }
+
+        dropdownper.GetComponentInChildren<Dropdown>().options.Clear();
+
+        if(value1 == "")
+        {
+            foreach (string move in dropdownper.keys.Keys)
+            {
+                dropdownper.GetComponentInChildren<Dropdown>().options.Add(new Dropdown.OptionData() { text = move });
+            }
+        }
+
+        if (sortedMove.Count == 0)
+        {
+            dropdownper.transform.GetChild(0).GetComponent<Text>().text = "";
+
+            return;
+        }
+
+        dropdownper.GetComponentInChildren<Dropdown>().value = dropdownper.keys.Keys.ToList().IndexOf(sortedMove[0]);
+
+        dropdownper.transform.GetChild(0).GetComponent<Text>().text = sortedMove[0];
+
+        foreach (string move in sortedMove)
+        {
+            dropdownper.GetComponentInChildren<Dropdown>().options.Add(new Dropdown.OptionData() { text = move });
+        }
+
+    }
+}
