@@ -1,0 +1,34 @@
+using System.IO;
+using Xunit;
+
+public class SceneTests
+{
+    [Fact]
+    public void ObjectListLoads()
+    {
+        Assert.Contains("\npos: [Rock] Tree Wall\n", new Scene().Frame());
+    }
+
+    [Fact]
+    public void RgbColourThePreviewAndAnEmptyFieldKeepsTheColour()
+    {
+        Scene scene = new Scene();
+        scene.Command("type R 1");
+        scene.Command("type G 0.5");
+        Assert.EndsWith("color: 1,0.5,0", scene.Command("type B 0"));
+        scene.Command("type G");
+        Assert.EndsWith("color: 1,0.5,0", scene.Command("type R 0"));
+    }
+
+    [Fact]
+    public void ClickingWritesTheMoveFileWithEveryField()
+    {
+        Scene scene = new Scene();
+        foreach (string command in new[] { "type name Bolt", "type modid mod", "type id 7", "pick perdown 2", "pick pos 1", "type pus 3", "type pdf 4", "type cd 2", "type da 10", "type sc 1", "type R 0", "type G 0", "type B 1", "click" })
+        {
+            scene.Command(command);
+        }
+        Assert.Equal("\"Name\"=Bolt\n\"ModID\"=mod\n\"ID\"=7\n\"PerMove\"=Summon\n\"PerSpawn\"=Tree\n\"PerUnitId\"=3\n\"PerForce\"=4\n\"CD\"=2\n\"Damage\"=10\n\"SC\"=1\n\"Color\"=0,0,1\n", File.ReadAllText("Bolt.txt"));
+        File.Delete("Bolt.txt");
+    }
+}
