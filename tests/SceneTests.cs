@@ -1,12 +1,33 @@
 using System.IO;
+using System.Linq;
 using Xunit;
 
 public class SceneTests
 {
     [Fact]
+    public void MoveListLoadsWithEachMovesAbilities()
+    {
+        Scene scene = new Scene();
+        Assert.StartsWith("perdown: [Punch] Fireball Summon Dash Storm\n", scene.Frame());
+        string abilities = string.Join(" ", scene.perdown.GetComponent<DropdownperMove>().keys.Values.Select(m => m.movename + (m.canuseperobject ? "O" : "") + (m.canuseperunit ? "U" : "") + (m.canuseperdodgeforce ? "D" : "")));
+        Assert.Equal("Punch FireballO SummonU DashD StormOUD", abilities);
+    }
+
+    [Fact]
     public void ObjectListLoads()
     {
         Assert.Contains("\npos: [Rock] Tree Wall\n", new Scene().Frame());
+    }
+
+    [Fact]
+    public void ChoosingAMoveShowsJustItsPanels()
+    {
+        Scene scene = new Scene();
+        Assert.Contains("\npanels:\n", scene.Command("pick perdown 0"));
+        Assert.Contains("\npanels: pos\n", scene.Command("pick perdown 1"));
+        Assert.Contains("\npanels: pus\n", scene.Command("pick perdown 2"));
+        Assert.Contains("\npanels: pdf\n", scene.Command("pick perdown 3"));
+        Assert.Contains("\npanels: pos pus pdf\n", scene.Command("pick perdown 4"));
     }
 
     [Fact]

@@ -20,17 +20,17 @@ public class DropdownperMove : MonoBehaviour
             GetComponentInChildren<Dropdown>().options.Add(new Dropdown.OptionData() { text = line });
             string variableless = file.ReadLine();
             string variable = file.ReadLine();
-            if (variable == "CanUsePerDodgeForce:true" || variable == "CanUsePerObjectSpawn:true" || variable == "CanUsePerUnitSpawn:true")
+            if (variable == "CanUsePerObjectSpawn:true")
             {
                 variable = file.ReadLine();
                 canusespawnobject = true;
             }
-            if (variable == "CanUsePerDodgeForce:true" || variable == "CanUsePerObjectSpawn:true" || variable == "CanUsePerUnitSpawn:true")
+            if (variable == "CanUsePerUnitSpawn:true")
             {
                 variable = file.ReadLine();
                 canusespawnunit = true;
             }
-            if (variable == "CanUsePerDodgeForce:true" || variable == "CanUsePerObjectSpawn:true" || variable == "CanUsePerUnitSpawn:true")
+            if (variable == "CanUsePerDodgeForce:true")
             {
                 variable = file.ReadLine();
                 canusedodgeforce = true;
