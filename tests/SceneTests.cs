@@ -1,5 +1,7 @@
 using System.IO;
 using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class SceneTests
@@ -17,6 +19,19 @@ public class SceneTests
     public void ObjectListLoads()
     {
         Assert.Contains("\npos: [Rock] Tree Wall\n", new Scene().Frame());
+    }
+
+    [Fact]
+    public void SearchBoxesNarrowTheirListsAndClearingListsEachItemOnce()
+    {
+        Scene scene = new Scene();
+        Assert.StartsWith("perdown: [Summon]\n", scene.Command("type Search sum"));
+        Assert.Contains("\npos: [Tree]\n", scene.Command("type Search2 re"));
+        Assert.Equal("Tree", Caption(scene.pos));
+        scene.Command("type Search zzz");
+        Assert.Equal("", Caption(scene.perdown));
+        Assert.StartsWith("perdown: [Punch] Fireball Summon Dash Storm\n", scene.Command("type Search"));
+        Assert.Contains("\npos: [Rock] Tree Wall\n", scene.Command("type Search2"));
     }
 
     [Fact]
@@ -42,14 +57,19 @@ public class SceneTests
     }
 
     [Fact]
-    public void ClickingWritesTheMoveFileWithEveryField()
+    public void NarrowingThenClickingWritesTheMoveFileWithEveryField()
     {
         Scene scene = new Scene();
-        foreach (string command in new[] { "type name Bolt", "type modid mod", "type id 7", "pick perdown 2", "pick pos 1", "type pus 3", "type pdf 4", "type cd 2", "type da 10", "type sc 1", "type R 0", "type G 0", "type B 1", "click" })
+        foreach (string command in new[] { "type name Bolt", "type modid mod", "type id 7", "type Search sum", "type Search2 re", "type pus 3", "type pdf 4", "type cd 2", "type da 10", "type sc 1", "type R 0", "type G 0", "type B 1", "click" })
         {
             scene.Command(command);
         }
         Assert.Equal("\"Name\"=Bolt\n\"ModID\"=mod\n\"ID\"=7\n\"PerMove\"=Summon\n\"PerSpawn\"=Tree\n\"PerUnitId\"=3\n\"PerForce\"=4\n\"CD\"=2\n\"Damage\"=10\n\"SC\"=1\n\"Color\"=0,0,1\n", File.ReadAllText("Bolt.txt"));
         File.Delete("Bolt.txt");
+    }
+
+    static string Caption(GameObject list)
+    {
+        return list.transform.GetChild(0).GetComponent<Text>().text;
     }
 }

@@ -22,14 +22,6 @@ public class Search : MonoBehaviour
 
         dropdownper.GetComponentInChildren<Dropdown>().options.Clear();
 
-        if(value1 == "")
-        {
-            foreach (string move in dropdownper.keys.Keys)
-            {
-                dropdownper.GetComponentInChildren<Dropdown>().options.Add(new Dropdown.OptionData() { text = move });
-            }
-        }
-
         if (sortedMove.Count == 0)
         {
             dropdownper.transform.GetChild(0).GetComponent<Text>().text = "";
@@ -37,7 +29,7 @@ public class Search : MonoBehaviour
             return;
         }
 
-        dropdownper.GetComponentInChildren<Dropdown>().value = dropdownper.keys.Keys.ToList().IndexOf(sortedMove[0]);
+        dropdownper.GetComponentInChildren<Dropdown>().value = 0;
 
         dropdownper.transform.GetChild(0).GetComponent<Text>().text = sortedMove[0];
 
