@@ -25,6 +25,8 @@ public class SceneTests
     public void SearchBoxesNarrowTheirListsAndClearingListsEachItemOnce()
     {
         Scene scene = new Scene();
+        scene.Command("pick perdown 4");
+        scene.Command("pick pos 2");
         Assert.StartsWith("perdown: [Summon]\n", scene.Command("type Search sum"));
         Assert.Contains("\npos: [Tree]\n", scene.Command("type Search2 re"));
         Assert.Equal("Tree", Caption(scene.pos));

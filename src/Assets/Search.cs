@@ -29,14 +29,13 @@ public class Search : MonoBehaviour
             return;
         }
 
-        dropdownper.GetComponentInChildren<Dropdown>().value = 0;
-
         dropdownper.transform.GetChild(0).GetComponent<Text>().text = sortedMove[0];
 
         foreach (string move in sortedMove)
         {
             dropdownper.GetComponentInChildren<Dropdown>().options.Add(new Dropdown.OptionData() { text = move });
         }
+        dropdownper.GetComponentInChildren<Dropdown>().value = 0;
 
     }
 }

@@ -128,7 +128,19 @@ namespace UnityEngine.UI
     public class Dropdown : Component
     {
         public List<OptionData> options = new List<OptionData>();
-        public int value;
+        int selected;
+
+        public int value
+        {
+            get { return selected; }
+            set
+            {
+                if (options.Count > 0)
+                {
+                    selected = Math.Clamp(value, 0, options.Count - 1);
+                }
+            }
+        }
 
         public class OptionData
         {
