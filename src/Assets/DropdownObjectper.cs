@@ -11,12 +11,12 @@ public class DropdownObjectper : MonoBehaviour
         System.IO.StreamReader file = new System.IO.StreamReader(@"perObjects.txt");
         while (!file.EndOfStream)
         {
-            string line1 = file.ReadLine();
+            file.ReadLine();
             string line = file.ReadLine();
 
             GetComponentInChildren<Dropdown>().options.Add(new Dropdown.OptionData() { text = line });
             peros.Add(line);
-            string line2 = file.ReadLine();
+            file.ReadLine();
         }
 
         file.Close();

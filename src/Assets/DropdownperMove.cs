@@ -11,14 +11,14 @@ public class DropdownperMove : MonoBehaviour
         System.IO.StreamReader file = new System.IO.StreamReader(@"perMoves.txt");
         while (!file.EndOfStream)
         {
-            string line1 = file.ReadLine();
+            file.ReadLine();
             bool canusespawnobject = false;
             bool canusespawnunit = false;
             bool canusedodgeforce = false;
             string line = file.ReadLine();
             Debug.Log(line);
             GetComponentInChildren<Dropdown>().options.Add(new Dropdown.OptionData() { text = line });
-            string variableless = file.ReadLine();
+            file.ReadLine();
             string variable = file.ReadLine();
             if (variable == "CanUsePerObjectSpawn:true")
             {
