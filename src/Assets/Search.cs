@@ -8,13 +8,11 @@ public class Search : MonoBehaviour
     public DropdownperMove dropdownper;
     public void OnVc(string value)
     {
-        string value1 = value;
-
         List<string> sortedMove = new List<string>();
 
         foreach (string move in dropdownper.keys.Keys)
         {
-            if (move.ToUpper().Contains(value1.ToUpper()))
+            if (move.ToUpper().Contains(value.ToUpper()))
             {
                 sortedMove.Add(move);
             }

@@ -8,13 +8,11 @@ public class Search2 : MonoBehaviour
     public DropdownObjectper dropdownper;
     public void OnVc(string value)
     {
-        string value1 = value;
-
         List<string> sortedMove = new List<string>();
 
         foreach (string move in dropdownper.peros)
         {
-            if (move.ToUpper().Contains(value1.ToUpper()))
+            if (move.ToUpper().Contains(value.ToUpper()))
             {
                 sortedMove.Add(move);
             }
