@@ -17,9 +17,9 @@ public class PerObjectSpawn : MonoBehaviour
 
         if (mono.keys != null)
         {
-            int X = mono.gameObject.GetComponent<Dropdown>().value;
-            string gg = mono.gameObject.GetComponent<Dropdown>().options[X].text;
-            if (mono.keys[gg].canuseperobject)
+            int selected = mono.gameObject.GetComponent<Dropdown>().value;
+            string moveName = mono.gameObject.GetComponent<Dropdown>().options[selected].text;
+            if (mono.keys[moveName].canuseperobject)
             {
                 cano = true;
             }
@@ -28,7 +28,7 @@ public class PerObjectSpawn : MonoBehaviour
                 cano = false;
             }
 
-            if (mono.keys[gg].canuseperunit)
+            if (mono.keys[moveName].canuseperunit)
             {
                 canu = true;
             }
@@ -36,7 +36,7 @@ public class PerObjectSpawn : MonoBehaviour
             {
                 canu = false;
             }
-            if (mono.keys[gg].canuseperdodgeforce)
+            if (mono.keys[moveName].canuseperdodgeforce)
             {
                 cand = true;
             }
