@@ -8,28 +8,28 @@ public class Search : MonoBehaviour
     public DropdownperMove dropdownper;
     public void OnVc(string value)
     {
-        List<string> sortedMove = new List<string>();
+        List<string> matchingMoves = new List<string>();
 
         foreach (string move in dropdownper.keys.Keys)
         {
             if (move.ToUpper().Contains(value.ToUpper()))
             {
-                sortedMove.Add(move);
+                matchingMoves.Add(move);
             }
         }
 
         dropdownper.GetComponentInChildren<Dropdown>().options.Clear();
 
-        if (sortedMove.Count == 0)
+        if (matchingMoves.Count == 0)
         {
             dropdownper.transform.GetChild(0).GetComponent<Text>().text = "";
 
             return;
         }
 
-        dropdownper.transform.GetChild(0).GetComponent<Text>().text = sortedMove[0];
+        dropdownper.transform.GetChild(0).GetComponent<Text>().text = matchingMoves[0];
 
-        foreach (string move in sortedMove)
+        foreach (string move in matchingMoves)
         {
             dropdownper.GetComponentInChildren<Dropdown>().options.Add(new Dropdown.OptionData() { text = move });
         }

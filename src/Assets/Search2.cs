@@ -8,30 +8,30 @@ public class Search2 : MonoBehaviour
     public DropdownObjectper dropdownper;
     public void OnVc(string value)
     {
-        List<string> sortedMove = new List<string>();
+        List<string> matchingObjects = new List<string>();
 
-        foreach (string move in dropdownper.peros)
+        foreach (string objectName in dropdownper.peros)
         {
-            if (move.ToUpper().Contains(value.ToUpper()))
+            if (objectName.ToUpper().Contains(value.ToUpper()))
             {
-                sortedMove.Add(move);
+                matchingObjects.Add(objectName);
             }
         }
 
         dropdownper.GetComponentInChildren<Dropdown>().options.Clear();
 
-        if (sortedMove.Count == 0)
+        if (matchingObjects.Count == 0)
         {
             dropdownper.transform.GetChild(0).GetComponent<Text>().text = "";
 
             return;
         }
 
-        dropdownper.transform.GetChild(0).GetComponent<Text>().text = sortedMove[0];
+        dropdownper.transform.GetChild(0).GetComponent<Text>().text = matchingObjects[0];
 
-        foreach (string move in sortedMove)
+        foreach (string objectName in matchingObjects)
         {
-            dropdownper.GetComponentInChildren<Dropdown>().options.Add(new Dropdown.OptionData() { text = move });
+            dropdownper.GetComponentInChildren<Dropdown>().options.Add(new Dropdown.OptionData() { text = objectName });
         }
         dropdownper.GetComponentInChildren<Dropdown>().value = 0;
 
